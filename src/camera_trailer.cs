@@ -1,0 +1,29 @@
+using UnityEngine;
+using System.Collections;
+
+public class camera_trailer : MonoBehaviour
+{
+    public bool cam_move_tra;
+    // Use this for initialization
+    void Start()
+    {
+        cam_move_tra = false;
+        // Upward movement begins only after this 5 second delay.
+        StartCoroutine(WaitAndPrintlllz(5f));    
+    }
+
+    // Update is called once per frame
+    void Update()
+    {
+        if(cam_move_tra == true)
+        {
+            // Moves by 0.1 units per frame, not per second, so speed follows the frame rate.
+            transform.Translate(0, 0.1f, 0);
+        }
+    }
+    private IEnumerator WaitAndPrintlllz(float waitTimelllz)
+    {
+        yield return new WaitForSeconds(waitTimelllz);
+        cam_move_tra = true;
+    }
+}

@@ -1,0 +1,33 @@
+using UnityEngine;
+
+/// <summary>
+/// Shrinks the flower's blend shape once the player touches it in the connect_blend form.
+/// </summary>
+public class flower_ani : MonoBehaviour {
+	public SkinnedMeshRenderer smobjectsf;
+	public int blendsf;
+	public bool flowerani;
+
+	void Start () {
+		// This local hides the field, so smobjectsf must be set in the inspector.
+		SkinnedMeshRenderer smobjectsf = gameObject.GetComponent(typeof(SkinnedMeshRenderer)) as SkinnedMeshRenderer;
+		blendsf = 100;
+		flowerani = false;
+	}
+	void Update () {
+		if (flowerani == true) {
+			// One step per frame, so the flower fully closes after 100 frames.
+			blendsf = blendsf - 1;
+			smobjectsf.SetBlendShapeWeight (0, blendsf);
+		}
+		if (blendsf <= 0) {
+			blendsf = 0;
+		}
+	}
+	public void OnTriggerEnter(Collider other){
+		if (other.gameObject.tag == "Player" && fish_animation.connect_blend == true) {
+			Debug.Log ("hello");
+			flowerani = true;
+		}
+	}
+}

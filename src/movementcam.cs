@@ -1,0 +1,19 @@
+using UnityEngine;
+
+public class movementcam : MonoBehaviour {
+
+
+	public  movementcam (){}
+	// Use this for initialization
+	void Start () {
+		
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		// Drifts down 0.2 units per second, frame-rate independent.
+		transform.Translate (Vector3.down * Time.deltaTime * 0.2f);
+
+
+	}
+}

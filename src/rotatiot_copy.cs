@@ -1,0 +1,40 @@
+using UnityEngine;
+
+public class rotatiot_copy : MonoBehaviour {
+
+	// Use this for initialization
+	public bool rot;
+	int i;	
+	public rotatiot_copy (){}
+	void Start () {
+		rot = true;
+		i = 1;
+	}
+	
+	// Update is called once per frame
+	void Update () {
+
+		if (rot == true) {
+			
+			// Spins about x at 40 degrees per second.
+			transform.Rotate (-40f * Time.deltaTime, 0f, 0f);
+			
+		}
+		// Space toggles rot; i starts at 1, so the first press stops the spin.
+		if (Input.GetKeyDown (KeyCode.Space)) {
+			
+			i++;
+			
+			if (i % 2 == 0) {
+				
+				rot= false;
+			} else {
+				
+				rot= true;
+				
+			}
+			
+		}
+	
+	}
+}

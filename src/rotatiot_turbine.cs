@@ -1,0 +1,41 @@
+using UnityEngine;
+
+public class rotatiot_turbine : MonoBehaviour {
+
+	// Use this for initialization
+	public bool rot;
+	int i;	
+	public rotatiot_turbine(){}
+	void Start () {
+		rot = true;
+		i = 1;
+	}
+	
+	// Update is called once per frame
+	void Update () {
+
+		// Spins only after the player has passed a wind_mill trigger.
+		if (rot == true && movement.wind_rotate == true) {
+			
+			transform.Rotate (0f, 0f, 40f * Time.deltaTime);
+			
+		}
+		// Space toggles rot; i starts at 1, so the first press stops the spin.
+		if (Input.GetKeyDown (KeyCode.Space)) {
+			
+			i++;
+			
+			if (i % 2 == 0) {
+				
+				rot= false;
+			} else {
+				
+				rot= true;
+				
+			}
+			
+		}
+
+	
+	}
+}

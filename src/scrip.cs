@@ -1,0 +1,21 @@
+using UnityEngine;
+
+/// <summary>
+/// Has no behaviour; both Start and Update are empty.
+/// </summary>
+public class scrip : MonoBehaviour {
+
+
+	public scrip (){}
+
+	// Use this for initialization
+	void Start () {
+		
+	}
+	
+	// Update is called once per frame
+	void Update () {
+		
+	}
+	
+}
