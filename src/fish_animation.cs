@@ -131,6 +131,7 @@ public class fish_animation : MonoBehaviour {
 		touch_happen = false;
 		z = 0;
 		diamond_touch = false;
+		player_start = true;
 		blend = 0;
 
 		// The cn groups are meant to be mutually exclusive. The group that sets lives here is the
