@@ -12,9 +12,9 @@ public class Level
     public readonly plaform_manage track;
     public readonly GameObject[] characters = new GameObject[21];
 
-    public Level(int trackPieces = 90)
+    public Level()
     {
-        for (int i = 0; i < trackPieces; i++)
+        for (int i = 0; i < 90; i++)
         {
             var piece = new GameObject("track piece " + i);
             Child(piece, "start");
