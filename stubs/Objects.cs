@@ -70,6 +70,8 @@ namespace UnityEngine
 
         public T AddComponent<T>() where T : Component, new() => (T)Attach(new T());
 
+        public Component AddComponent(Type type) => Attach((Component)Activator.CreateInstance(type));
+
         Component Attach(Component component)
         {
             component.gameObject = this;

@@ -1,3 +1,4 @@
+using System;
 using UnityEngine;
 using UnityEngine.Advertisements;
 
@@ -19,6 +20,23 @@ public abstract class SceneTest
         fish_animation.fishunlock = fish_animation.rabbitunlock = rewarded_video.rewarded = 0;
         Purchaser.revive_int = Purchaser.bouquet_int = Purchaser.thousandcoins_int = Purchaser.doublescorecoin_int = 0;
         Purchaser.parrot_int = Purchaser.dragon_int = Purchaser.pumpkin_int = Purchaser.duck_int = 0;
+    }
+
+    /// <summary>A scene object with the script and the parts it asks for.</summary>
+    protected static T Prop<T>(params Type[] parts) where T : Component, new()
+    {
+        var prop = new GameObject(typeof(T).Name);
+        foreach (var part in parts) prop.AddComponent(part);
+        return prop.AddComponent<T>();
+    }
+
+    /// <summary>A level whose player has tapped into the blended form.</summary>
+    protected static Level Blended()
+    {
+        var level = new Level();
+        level.Tap();
+        Engine.Run(5);
+        return level;
     }
 
     /// <summary>An object with a trigger collider and that tag, as the host part delivers it to a script.</summary>
