@@ -41,7 +41,7 @@ public class stopanimation : MonoBehaviour {
 
 				if (gameObject.transform.position.z <= initialposition) {
 
-					if (gameObject.transform.position.z >= (initialposition + 1.03f)) {
+					if (gameObject.transform.position.z >= (initialposition - 1.03f)) {
 						diamond.gameObject.SetActive (true);
 					}
 				}
