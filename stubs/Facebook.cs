@@ -68,8 +68,9 @@ namespace Facebook.Unity
         /// <summary>How the dialogs answer: cancelled, or failed with this error.</summary>
         public static bool Cancel;
         public static string Error;
-        static readonly Dictionary<string, long> scores = new Dictionary<string, long>();
-        static readonly Dictionary<string, Dictionary<string, object>> requests = new Dictionary<string, Dictionary<string, object>>();
+        static readonly Dictionary<string, (long score, string name)> scores = new Dictionary<string, (long score, string name)>();
+        /// <summary>The app requests sent, by request object id.</summary>
+        public static readonly Dictionary<string, Dictionary<string, object>> requests = new Dictionary<string, Dictionary<string, object>>();
         static int lastRequest;
 
         public static void Init(InitDelegate onInitComplete, HideUnityDelegate onHideUnity = null)
@@ -143,7 +144,7 @@ namespace Facebook.Unity
                 result = new Result(new Dictionary<string, object> { { "id", UserId }, { "first_name", FirstName } });
             else if (path == "me/scores" && method == HttpMethod.POST)
             {
-                scores[UserId] = long.Parse(formData["score"]);
+                scores[UserId] = (long.Parse(formData["score"]), Name);
                 result = new Result(new Dictionary<string, object> { { "success", true } });
             }
             else if (path == "me/scores" || path == "app/scores")
@@ -161,10 +162,10 @@ namespace Facebook.Unity
         static int Parameter(string parameters, string name) =>
             parameters.Split('&').Where(p => p.StartsWith(name + "=")).Select(p => int.Parse(p.Substring(name.Length + 1))).FirstOrDefault();
 
-        static object ScoreEntry(KeyValuePair<string, long> score) => new Dictionary<string, object>
+        static object ScoreEntry(KeyValuePair<string, (long score, string name)> entry) => new Dictionary<string, object>
         {
-            { "score", score.Value },
-            { "user", new Dictionary<string, object> { { "id", score.Key }, { "name", Name } } }
+            { "score", entry.Value.score },
+            { "user", new Dictionary<string, object> { { "id", entry.Key }, { "name", entry.Value.name } } }
         };
 
         public static class Mobile

@@ -1,6 +1,9 @@
 using System;
+using Facebook.Unity;
+using GooglePlayGames;
 using UnityEngine;
 using UnityEngine.Advertisements;
+using UnityEngine.SceneManagement;
 
 /// <summary>
 /// Each test starts as a new process would: an empty scene, no saved prefs, unpaid purchases,
@@ -13,6 +16,11 @@ public abstract class SceneTest
         Engine.Reset();
         PlayerPrefs.DeleteAll();
         Advertisement.result = ShowResult.Finished;
+        SceneManager.lastLoaded = -1;
+        FB.LogOut();
+        FB.Cancel = false;
+        FB.Error = FB.AppLinkUrl = null;
+        PlayGamesPlatform.signInSucceeds = true;
         buy_text.cn = 0;
         ReloadOnStart.restart = ReloadOnStart.pausemenu = false;
         fish_animation.conwaterspeed = fish_animation.hello = fish_move.fall_down = false;
