@@ -142,7 +142,6 @@ namespace UnityEngine
         public Quaternion localRotation = Quaternion.identity;
 
         public Transform parent { get; private set; }
-        public int childCount => children.Count;
 
         public Vector3 position
         {
