@@ -214,9 +214,11 @@ public class ServiceTests : SceneTest
         Assert.Equal("YOUR_LEADERBOARD_ID", PlayGamesPlatform.Instance.shownLeaderboard);
 
         PlayGamesPlatform.signInSucceeds = false;
-        Social.localUser.Authenticate(success => { });
+        var signedOut = Prop<google_Leaderboard>(typeof(AudioSource));
+        signedOut.audiolead = signedOut.GetComponent<AudioSource>();
+        Engine.Step();
         fish_animation.highscore = 400;
-        board.OnShowLeaderBoard();
+        signedOut.OnShowLeaderBoard();
         Assert.Equal(321, PlayGamesPlatform.Instance.scores["YOUR_LEADERBOARD_ID"]);
     }
 
