@@ -6,7 +6,6 @@ using System.Collections;
 using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
-using System.Runtime.ExceptionServices;
 
 namespace UnityEngine
 {
@@ -72,9 +71,18 @@ namespace UnityEngine
             if (Advance(routine)) routines.Add(routine);
         }
 
+        /// <summary>A coroutine that throws is logged and ends there.</summary>
         static bool Advance(Routine routine)
         {
-            if (!routine.body.MoveNext()) return false;
+            try
+            {
+                if (!routine.body.MoveNext()) return false;
+            }
+            catch (Exception e)
+            {
+                Debug.LogError(e.GetType().Name + ": " + e.Message);
+                return false;
+            }
             routine.frame = frame;
             if (routine.body.Current is WaitForSeconds wait) routine.until = Time.time + wait.seconds;
             return true;
@@ -93,7 +101,10 @@ namespace UnityEngine
             }
         }
 
-        /// <summary>Calls a method by name, with the value if it takes one; a missing method is skipped.</summary>
+        /// <summary>
+        /// Calls a method by name, with the value if it takes one; a missing method is skipped, and
+        /// an exception it throws is logged, as the engine does, and the frame goes on.
+        /// </summary>
         internal static void Call(object target, string name, object value = null)
         {
             var key = (target.GetType(), name);
@@ -106,7 +117,7 @@ namespace UnityEngine
             }
             catch (TargetInvocationException e)
             {
-                ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+                Debug.LogError(e.InnerException.GetType().Name + ": " + e.InnerException.Message);
             }
         }
     }

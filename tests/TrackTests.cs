@@ -80,4 +80,24 @@ public class TrackTests : SceneTest
         Assert.True(second[5].activeSelf);
         Assert.False(second[6].activeSelf);
     }
+
+    [Fact]
+    public void ARunGoesOnAlongTheSecondTrackPastPlatform92()
+    {
+        var level = new Level();
+        Engine.Run(125);
+        fish_animation.platform_no = 77;
+        for (int i = 0; i < 17; i++)
+        {
+            level.Hit("platfrom");
+            Engine.Run(180);
+        }
+        Assert.Equal(94, fish_animation.platform_no);
+        Assert.Equal(15, level.track.z);
+        Assert.True(level.track.tracki2[17].activeSelf);
+        Assert.False(level.track.tracki2[12].activeSelf);
+        int score = fish_animation.TotalScore;
+        Engine.Run(60);
+        Assert.True(fish_animation.TotalScore > score);
+    }
 }
