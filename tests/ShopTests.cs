@@ -48,6 +48,30 @@ public class ShopTests : SceneTest
         Assert.Equal("Select", shop.character_text.text);
     }
 
+    [Fact]
+    public void AfterARunOf4050PointsTheDogIsChosenAndTheNextLevelRunsWithItsLivesAndSpeed()
+    {
+        new Level();
+        Engine.Step();
+        fish_animation.score_coin_number = 81;
+        Engine.Run(2);
+
+        Engine.Reset();
+        Shop("0.99$");
+        var dog = Prop<char9>();
+        var rat = Prop<char2>();
+        Engine.Step();
+        dog.char_click9();
+        rat.char_click2();
+        Assert.Equal(9, buy_text.cn);
+
+        Engine.Reset();
+        var level = new Level();
+        Engine.Step();
+        Assert.Equal(4, fish_animation.life);
+        Assert.Equal(2.1f + 0.3f, level.fish.speed, 4);
+    }
+
     static character_selection Selection()
     {
         var selection = Prop<character_selection>(typeof(AudioSource));
