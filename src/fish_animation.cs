@@ -132,6 +132,7 @@ public class fish_animation : MonoBehaviour {
 		z = 0;
 		diamond_touch = false;
 		player_start = true;
+		conwaterspeed = false;
 		blend = 0;
 
 		// The cn groups are meant to be mutually exclusive. The group that sets lives here is the

@@ -25,7 +25,7 @@ public class flower_ani : MonoBehaviour {
 		}
 	}
 	public void OnTriggerEnter(Collider other){
-		if (other.gameObject.tag == "Player" && fish_animation.connect_blend == true) {
+		if (other.gameObject.tag == "player" && fish_animation.connect_blend == true) {
 			Debug.Log ("hello");
 			flowerani = true;
 		}

@@ -47,8 +47,8 @@ public class water_freeze : MonoBehaviour
     public void OnTriggerStay(Collider other)
     {
 
-        // Staying in the blend shape also ends the run, whatever conwaterspeed is.
-        if (other.gameObject.tag == "player" && fish_animation.connect_blend == true)
+        // Staying in the blend shape also ends the run, unless conwaterspeed is set.
+        if (other.gameObject.tag == "player" && fish_animation.connect_blend == true && fish_animation.conwaterspeed == false)
         {
             nolive = true;
             Time.timeScale = 0.0f;

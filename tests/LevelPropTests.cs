@@ -122,16 +122,19 @@ public class LevelPropTests : SceneTest
     }
 
     [Fact]
-    public void WaterSparesAWaterCharacterOnEntryButNotWhileItStays()
+    public void WaterSparesAWaterCharacterButNotCharacter0InTheNextLevel()
     {
-        buy_text.cn = 8;
-        Blended();
-        var water = Prop<water_freeze>(typeof(Renderer), typeof(AudioSource), typeof(BoxCollider));
-        Engine.Step();
-        water.gameObject.SendMessage("OnTriggerEnter", Collider("player"));
-        Assert.False(water_freeze.nolive);
-        water.gameObject.SendMessage("OnTriggerStay", Collider("player"));
-        Assert.True(water_freeze.nolive);
+        foreach (var (character, spared) in new[] { (8, true), (0, false) })
+        {
+            Engine.Reset();
+            buy_text.cn = character;
+            var level = Blended();
+            var water = Prop<water_freeze>(typeof(Renderer), typeof(AudioSource), typeof(BoxCollider));
+            Engine.Step();
+            level.Touch(water.gameObject);
+            Assert.Equal(!spared, water_freeze.nolive);
+            Assert.Equal(spared ? 1f : 0f, Time.timeScale);
+        }
     }
 
     [Fact]
@@ -198,12 +201,12 @@ public class LevelPropTests : SceneTest
     [Fact]
     public void FlowerClosesAStepAFrameOnceTheBlendedPlayerTouchesIt()
     {
-        Blended();
+        var level = Blended();
         var flower = Prop<flower_ani>(typeof(BoxCollider));
         flower.smobjectsf = flower.gameObject.AddComponent<SkinnedMeshRenderer>();
         Engine.Step();
-        flower.gameObject.SendMessage("OnTriggerEnter", Collider("Player"));
-        Engine.Run(10);
+        level.Touch(flower.gameObject);
+        Engine.Run(7);
         Assert.Equal(90f, flower.smobjectsf.GetBlendShapeWeight(0));
         Engine.Run(100);
         Assert.Equal(0, flower.blendsf);
