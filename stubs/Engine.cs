@@ -80,7 +80,7 @@ namespace UnityEngine
             }
             catch (Exception e)
             {
-                Debug.LogError(e.GetType().Name + ": " + e.Message);
+                LogError(e);
                 return false;
             }
             routine.frame = frame;
@@ -117,9 +117,12 @@ namespace UnityEngine
             }
             catch (TargetInvocationException e)
             {
-                Debug.LogError(e.InnerException.GetType().Name + ": " + e.InnerException.Message);
+                LogError(e.InnerException);
             }
         }
+
+        /// <summary>Prints a script's exception in one line, as the engine's console shows it.</summary>
+        static void LogError(Exception e) => Debug.LogError(e.GetType().Name + ": " + e.Message);
     }
 
     public class WaitForSeconds
