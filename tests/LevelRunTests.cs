@@ -136,9 +136,7 @@ public class LevelRunTests : SceneTest
     [Fact]
     public void IceHoldsTheBlendedBodyStillUntilItLeaves()
     {
-        var level = new Level();
-        level.Tap();
-        Engine.Run(5);
+        var level = Blended();
         int lives = fish_animation.life;
         var ice = Collider("Ice_Obstacle");
         var body = level.player.GetComponent<Rigidbody>();
@@ -154,9 +152,7 @@ public class LevelRunTests : SceneTest
     [Fact]
     public void WaterEndsTheBlendedRunAndWaterObstaclesCostALife()
     {
-        var level = new Level();
-        level.Tap();
-        Engine.Run(5);
+        var level = Blended();
         int lives = fish_animation.life;
         level.Hit("Water_Obstacles");
         Assert.Equal(lives - 1, fish_animation.life);
