@@ -50,10 +50,10 @@ public class plaform_manage : MonoBehaviour {
 
 		}
 
-		if (fish_animation.platform_no >= 2) {
+		if (fish_animation.platform_no >= 2 && fish_animation.platform_no <= (track1.Length + 1)) {
 
 			// Hides the piece two behind after four seconds, using platform_no as read when the
-			// wait ends.
+			// wait starts.
 			StartCoroutine (WaitAndPrintlllddccc (4f));
 		} 
 			
@@ -88,13 +88,17 @@ public class plaform_manage : MonoBehaviour {
 			z++;
 
 
-			tracki2 [z+1].gameObject.SetActive (true);
-			tracki2 [z+2].gameObject.SetActive (true);
+			if (z <= (track2.Length - 2)) {
+				tracki2 [z+1].gameObject.SetActive (true);
+			}
+			if (z <= (track2.Length - 3)) {
+				tracki2 [z+2].gameObject.SetActive (true);
+			}
 
-		if (fish_animation.platform_no >= 82){
+		if (fish_animation.platform_no >= 82 && z <= (track2.Length + 1)){
 				
 				// Hides second-track piece z-2 after four seconds, using z as read when the wait
-				// ends.
+				// starts.
 				StartCoroutine (WaitAndPrintlllddcccd (4f));
 			} 
 
@@ -144,16 +148,18 @@ public class plaform_manage : MonoBehaviour {
 
 	IEnumerator WaitAndPrintlllddccc(float waitTimelllddccc){
 
+		int platform_no = fish_animation.platform_no;
 		yield return new WaitForSeconds (waitTimelllddccc);
 
-				tracki1 [fish_animation.platform_no-2].gameObject.SetActive (false);
+				tracki1 [platform_no-2].gameObject.SetActive (false);
 	}
 
 	IEnumerator WaitAndPrintlllddcccd(float waitTimelllddcccd){
 
+		int piece = z;
 		yield return new WaitForSeconds (waitTimelllddcccd);
 
-		tracki2 [z-2].gameObject.SetActive (false);
+		tracki2 [piece-2].gameObject.SetActive (false);
 
 	}
 }

@@ -100,4 +100,23 @@ public class TrackTests : SceneTest
         Engine.Run(60);
         Assert.True(fish_animation.TotalScore > score);
     }
+
+    [Fact]
+    public void TheSecondTrackEndsAndStillHidesThePiecesBehind()
+    {
+        var level = new Level();
+        Engine.Run(125);
+        fish_animation.platform_no = 77;
+        level.Hit("platfrom");
+        fish_animation.platform_no = 160;
+        level.track.z = 84;
+        for (int i = 0; i < 5; i++)
+        {
+            Engine.Run(180);
+            level.Hit("platfrom");
+        }
+        Engine.Run(240);
+        Assert.Equal(89, level.track.z);
+        Assert.Equal(new[] { 0, 1, 2, 88, 89 }, Shown(level.track.tracki2));
+    }
 }
