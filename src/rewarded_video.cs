@@ -14,24 +14,11 @@ public class rewarded_video : MonoBehaviour {
 
 	public void ShowRewardedAd()
 	{
-		// Grants 1 life, plus 2 with revive and 2 with bouquet, e.g. 5 when both are owned.
+		// A finished ad grants 1 life, plus 2 with revive and 2 with bouquet, e.g. 5 when both are owned.
 		if (Advertisement.IsReady ("rewardedVideoZone") || Advertisement.IsReady()) {
 
 			var options = new ShowOptions { resultCallback = HandleShowResult };
 			Advertisement.Show ("rewardedVideoZone", options);
-			Advertisement.Show ();
-
-			rewarded = 1;
-
-			fish_animation.life += rewarded;
-
-			if (Purchaser.revive_int == 1) {
-				fish_animation.life += 2;
-			}
-
-			if (Purchaser.bouquet_int == 1) {
-				fish_animation.life += 2;
-			}
 
 		}
 	}
@@ -45,6 +32,8 @@ public class rewarded_video : MonoBehaviour {
 		{
 		case ShowResult.Finished:
 			Debug.Log("The ad was successfully shown.");
+
+			rewarded = 1;
 
 			fish_animation.life++;
 

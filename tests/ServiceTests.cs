@@ -51,7 +51,7 @@ public class ServiceTests : SceneTest
         var video = Prop<rewarded_video>();
         Engine.Step();
         foreach (var (result, revive, bouquet, lives) in new[] {
-            (ShowResult.Finished, 0, 0, 2), (ShowResult.Finished, 1, 1, 10), (ShowResult.Skipped, 1, 0, 3), (ShowResult.Failed, 0, 0, 1) })
+            (ShowResult.Finished, 0, 0, 1), (ShowResult.Finished, 1, 1, 5), (ShowResult.Skipped, 1, 0, 0), (ShowResult.Failed, 0, 0, 0) })
         {
             Advertisement.result = result;
             Purchaser.revive_int = revive;
