@@ -120,9 +120,10 @@ public class fish_animation : MonoBehaviour {
 		// A game over freezes time at 0, so it has to be restored here or the new run starts
 		// frozen.
 		Time.timeScale = 1f;
-		// This declares a local that hides the field and is discarded, so smobject must be
-		// assigned in the inspector.
-		SkinnedMeshRenderer smobject = gameObject.GetComponent(typeof(SkinnedMeshRenderer)) as SkinnedMeshRenderer;
+		// Unless assigned in the inspector, smobject is this object's own renderer.
+		if (smobject == null) {
+			smobject = gameObject.GetComponent(typeof(SkinnedMeshRenderer)) as SkinnedMeshRenderer;
+		}
 		m = 2;
 		connect_blend = false;
 		ice = GetComponent<Rigidbody> ();

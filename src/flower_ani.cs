@@ -9,8 +9,10 @@ public class flower_ani : MonoBehaviour {
 	public bool flowerani;
 
 	void Start () {
-		// This local hides the field, so smobjectsf must be set in the inspector.
-		SkinnedMeshRenderer smobjectsf = gameObject.GetComponent(typeof(SkinnedMeshRenderer)) as SkinnedMeshRenderer;
+		// Unless set in the inspector, smobjectsf is this object's own renderer.
+		if (smobjectsf == null) {
+			smobjectsf = gameObject.GetComponent(typeof(SkinnedMeshRenderer)) as SkinnedMeshRenderer;
+		}
 		blendsf = 100;
 		flowerani = false;
 	}

@@ -9,7 +9,9 @@ public class ice_code : MonoBehaviour {
 	public static int blends;
 	void Start () {
 		
-		SkinnedMeshRenderer smobjects = gameObject.GetComponent (typeof(SkinnedMeshRenderer)) as SkinnedMeshRenderer;
+		if (smobjects == null) {
+			smobjects = gameObject.GetComponent (typeof(SkinnedMeshRenderer)) as SkinnedMeshRenderer;
+		}
 	
 		blends = 0;
 	}

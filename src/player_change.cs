@@ -15,7 +15,9 @@ public class player_change : MonoBehaviour {
 	public Rigidbody rb;
 
 	void Start () {
-		SkinnedMeshRenderer smobject = gameObject.GetComponent(typeof(SkinnedMeshRenderer)) as SkinnedMeshRenderer;
+		if (smobject == null) {
+			smobject = gameObject.GetComponent(typeof(SkinnedMeshRenderer)) as SkinnedMeshRenderer;
+		}
 		m = 2;
 		rb = GetComponent<Rigidbody> ();
 	}

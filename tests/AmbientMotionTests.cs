@@ -20,7 +20,6 @@ public class AmbientMotionTests : SceneTest
         var shape = Prop<sm>(typeof(BoxCollider), typeof(TrailRenderer), typeof(SkinnedMeshRenderer));
         shape.smobject = shape.GetComponent<SkinnedMeshRenderer>();
         var changer = Prop<player_change>(typeof(BoxCollider), typeof(Rigidbody), typeof(SkinnedMeshRenderer));
-        changer.smobject = changer.GetComponent<SkinnedMeshRenderer>();
         foreach (var body in new Component[] { shape, changer })
             Prop<BoxCollider>().transform.SetParent(body.transform);
 

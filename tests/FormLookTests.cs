@@ -84,7 +84,6 @@ public class FormLookTests : SceneTest
     {
         var level = new Level();
         var ice = Prop<ice_code>(typeof(SkinnedMeshRenderer));
-        ice.smobjects = ice.GetComponent<SkinnedMeshRenderer>();
         level.Tap();
         Engine.Run(5);
         Assert.Equal(40, ice_code.blends);

@@ -202,8 +202,7 @@ public class LevelPropTests : SceneTest
     public void FlowerClosesAStepAFrameOnceTheBlendedPlayerTouchesIt()
     {
         var level = Blended();
-        var flower = Prop<flower_ani>(typeof(BoxCollider));
-        flower.smobjectsf = flower.gameObject.AddComponent<SkinnedMeshRenderer>();
+        var flower = Prop<flower_ani>(typeof(BoxCollider), typeof(SkinnedMeshRenderer));
         Engine.Step();
         level.Touch(flower.gameObject);
         Engine.Run(7);
