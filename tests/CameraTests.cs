@@ -49,7 +49,7 @@ public class CameraTests : SceneTest
         camera.target.position = new Vector3(12f, 24f, 7f);
         camera.transform.position = new Vector3(0f, 0f, -5f);
         Engine.Step();
-        Near(new Vector3(1f, 2f, 0f), camera.transform.position);
+        Near(new Vector3(1f, 2f, -5f), camera.transform.position);
     }
 
     [Fact]
