@@ -17,7 +17,7 @@ public class flower_ani : MonoBehaviour {
 		flowerani = false;
 	}
 	void Update () {
-		if (flowerani == true) {
+		if (flowerani == true && blendsf > 0) {
 			// One step per frame, so the flower fully closes after 100 frames.
 			blendsf = blendsf - 1;
 			smobjectsf.SetBlendShapeWeight (0, blendsf);
