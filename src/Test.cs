@@ -56,6 +56,7 @@ public class Test : MonoBehaviour
 	void InitCallBack()
 	{
 		Debug.Log ("FB has been Initialized");
+		ShowUI();
 	}
 
 

@@ -12,7 +12,7 @@ public class facebook : MonoBehaviour {
 
 	/// <summary>
 	/// Init is asynchronous, so ShowUI here reflects whatever login state FB reports at this
-	/// moment.
+	/// moment; InitCallBack shows the panels again once a kept session has loaded.
 	/// </summary>
 	void Awake(){
 		if (!FB.IsInitialized)
@@ -28,6 +28,7 @@ public class facebook : MonoBehaviour {
 
 	void InitCallBack(){
 		Debug.Log ("FB has been Initialized");
+		ShowUI ();
 	}
 
 	public void Login(){
