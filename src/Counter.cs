@@ -24,8 +24,8 @@ public class Counter : MonoBehaviour
 	// Update is called once per frame
 	void Update()
 	{
-		// Mirrors the static total score every frame.
-		clickCounter = fish_animation.TotalScore;
+		// Keeps the higher of the loaded score and the static total score every frame.
+		clickCounter = Mathf.Max (clickCounter, fish_animation.TotalScore);
 		// Posts the score through the Graph API on every frame.
 		fbscore.SetScore (clickCounter);
 	}

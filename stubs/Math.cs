@@ -121,6 +121,8 @@ namespace UnityEngine
 
         public static int FloorToInt(float f) => (int)MathF.Floor(f);
 
+        public static int Max(int a, int b) => Math.Max(a, b);
+
         /// <summary>Runs from 0 up to length and back down again as t grows.</summary>
         public static float PingPong(float t, float length)
         {

@@ -140,9 +140,12 @@ public class ServiceTests : SceneTest
         fish_animation.TotalScore = 1234;
         Engine.Step();
         Assert.Equal(1234, MyPostedScore());
+        fish_animation.TotalScore = 0;
         page.counter.clickCounter = 0;
         page.LoadMyScore();
         Assert.Equal(1234, page.counter.clickCounter);
+        Engine.Step();
+        Assert.Equal(1234, MyPostedScore());
         page.LoadScoreBoard();
         Assert.Equal(1234, page.counter.friendCounts[page.counter.friendNames.IndexOf(FB.Name)]);
 
