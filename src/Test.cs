@@ -371,7 +371,7 @@ public class Test : MonoBehaviour
 				double userScore = double.Parse(dictdata["score"].ToString());
 
 
-				scores_list.Add (userName , userScore);
+				scores_list [userName] = userScore;
 				GameObject scoreEntry = Instantiate (ScoreEntryPanel);
 				scoreEntry.transform.SetParent(ScoreScrollList.transform , false);
 				Transform scoreusername = scoreEntry.transform.Find("FriendName");
