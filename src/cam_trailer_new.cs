@@ -26,15 +26,15 @@ public class cam_trailer_new : MonoBehaviour
             // during those 5 seconds.
             if (cam_upwards == false)
             {
-                StartCoroutine(WaitAndPrintlllz(5f));
+                StartCoroutine(TiltAfter(5f));
             }
         }
         Debug.Log(transform.eulerAngles.x);
        
     }
-    private IEnumerator WaitAndPrintlllz(float waitTimelllz)
+    private IEnumerator TiltAfter(float waitTime)
     {
-        yield return new WaitForSeconds(waitTimelllz);
+        yield return new WaitForSeconds(waitTime);
         cam_upwards = true;
         // Each finished coroutine tilts the camera once by 0.1 degrees.
         transform.Rotate(-0.1f, 0, 0);

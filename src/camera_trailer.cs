@@ -9,7 +9,7 @@ public class camera_trailer : MonoBehaviour
     {
         cam_move_tra = false;
         // Upward movement begins only after this 5 second delay.
-        StartCoroutine(WaitAndPrintlllz(5f));    
+        StartCoroutine(StartMovingAfter(5f));    
     }
 
     // Update is called once per frame
@@ -21,9 +21,9 @@ public class camera_trailer : MonoBehaviour
             transform.Translate(0, 0.1f, 0);
         }
     }
-    private IEnumerator WaitAndPrintlllz(float waitTimelllz)
+    private IEnumerator StartMovingAfter(float waitTime)
     {
-        yield return new WaitForSeconds(waitTimelllz);
+        yield return new WaitForSeconds(waitTime);
         cam_move_tra = true;
     }
 }

@@ -232,7 +232,7 @@ public class fish_animation : MonoBehaviour {
 		}
 		if (TotalScore > highscore && !highscore_display && ReloadOnStart.restart) {
 			text_highscore.gameObject.SetActive (true);
-			StartCoroutine (WaitAndPrintllldd (2f));
+			StartCoroutine (HideHighscoreBanner (2f));
 		}
 		highscore_total.text = string.Empty+highscore.ToString();
 		if (game_over.gameObject.activeSelf) {
@@ -470,7 +470,7 @@ public class fish_animation : MonoBehaviour {
 			platform_no++;
 			pla_script.platform_visible ();
 			platform_coll_bool = true;
-			StartCoroutine (WaitAndPrintlllgggg(3f));
+			StartCoroutine (EndPlatformDebounce(3f));
 		}
 		if (other.gameObject.tag == "forward"){
 			transform.eulerAngles = new Vector3(0f,90f,0f);
@@ -516,7 +516,7 @@ public class fish_animation : MonoBehaviour {
 			audiosour.clip = audiocli [3];
 			audiosour.Play ();
 			life_particles.gameObject.SetActive (true);
-			StartCoroutine (WaitAndPrintlll (2f));
+			StartCoroutine (EndHitCooldown (2f));
 		}
 		if (other.gameObject.tag == "Ice_Obstacle" && connect_blend == false && collide == false && conobsspeed==true) {
 			other.gameObject.SetActive (false);
@@ -545,7 +545,7 @@ public class fish_animation : MonoBehaviour {
 			audiosour.clip = audiocli [3];
 			audiosour.Play ();
 			life_particles.gameObject.SetActive (true);
-			StartCoroutine (WaitAndPrintlll (2f));
+			StartCoroutine (EndHitCooldown (2f));
 		}
 
 		if (other.gameObject.tag == "halloween" && connect_blend == false) {
@@ -582,7 +582,7 @@ public class fish_animation : MonoBehaviour {
 			audiosour.clip = audiocli [3];
 			audiosour.Play ();
 			life_particles.gameObject.SetActive (true);
-			StartCoroutine (WaitAndPrintlll (2f));
+			StartCoroutine (EndHitCooldown (2f));
 		}
 		if (other.gameObject.tag == "crusher" && connect_blend == false) {
 			other.gameObject.GetComponent<Animator> ().enabled = false;
@@ -622,22 +622,22 @@ public class fish_animation : MonoBehaviour {
 	/// <summary>
 	/// Ends the hit cooldown and hides the hit particles.
 	/// </summary>
-	IEnumerator  WaitAndPrintlll(float waitTimelll) {
-		yield return new WaitForSeconds(waitTimelll);
+	IEnumerator  EndHitCooldown(float waitTime) {
+		yield return new WaitForSeconds(waitTime);
 		collide = false;
 		life_particles.gameObject.SetActive (false);
 	}
 	/// <summary>
 	/// Setting highscore_display means the new-high-score banner shows only once per scene load.
 	/// </summary>
-	IEnumerator  WaitAndPrintllldd(float waitTimellldd) {
-		yield return new WaitForSeconds(waitTimellldd);
+	IEnumerator  HideHighscoreBanner(float waitTime) {
+		yield return new WaitForSeconds(waitTime);
 		text_highscore.gameObject.SetActive (false);
 		highscore_display = true;
 	}
 
-	IEnumerator  WaitAndPrintlllgggg(float waitTimelllgggg) {
-		yield return new WaitForSeconds(waitTimelllgggg);
+	IEnumerator  EndPlatformDebounce(float waitTime) {
+		yield return new WaitForSeconds(waitTime);
 		platform_coll_bool = false;
 	}
 }

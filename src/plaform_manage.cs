@@ -18,7 +18,7 @@ public class plaform_manage : MonoBehaviour {
 
 
 		// Track pieces are built two seconds after Start, by loading_platform.
-		StartCoroutine (WaitAndPrintlllddking (2f));
+		StartCoroutine (LoadTracksAfter (2f));
 	}
 
 	// Update is called once per frame
@@ -54,7 +54,7 @@ public class plaform_manage : MonoBehaviour {
 
 			// Hides the piece two behind after four seconds, using platform_no as read when the
 			// wait starts.
-			StartCoroutine (WaitAndPrintlllddccc (4f));
+			StartCoroutine (HideTrackPiece (4f));
 		} 
 			
 		// At 78 the second track is built, chained from the second child of tracki1[79], so track1
@@ -99,7 +99,7 @@ public class plaform_manage : MonoBehaviour {
 				
 				// Hides second-track piece z-2 after four seconds, using z as read when the wait
 				// starts.
-				StartCoroutine (WaitAndPrintlllddcccd (4f));
+				StartCoroutine (HideSecondTrackPiece (4f));
 			} 
 
 		}
@@ -107,8 +107,8 @@ public class plaform_manage : MonoBehaviour {
 			
 	}
 
-	IEnumerator WaitAndPrintlllddking(float WaitAndPrintlllddking){
-		yield return new WaitForSeconds (WaitAndPrintlllddking);
+	IEnumerator LoadTracksAfter(float waitTime){
+		yield return new WaitForSeconds (waitTime);
 
 		loading_platform ();
 	}
@@ -146,18 +146,18 @@ public class plaform_manage : MonoBehaviour {
 
 	}
 
-	IEnumerator WaitAndPrintlllddccc(float waitTimelllddccc){
+	IEnumerator HideTrackPiece(float waitTime){
 
 		int platform_no = fish_animation.platform_no;
-		yield return new WaitForSeconds (waitTimelllddccc);
+		yield return new WaitForSeconds (waitTime);
 
 				tracki1 [platform_no-2].gameObject.SetActive (false);
 	}
 
-	IEnumerator WaitAndPrintlllddcccd(float waitTimelllddcccd){
+	IEnumerator HideSecondTrackPiece(float waitTime){
 
 		int piece = z;
-		yield return new WaitForSeconds (waitTimelllddcccd);
+		yield return new WaitForSeconds (waitTime);
 
 		tracki2 [piece-2].gameObject.SetActive (false);
 
