@@ -19,13 +19,13 @@ public class cam_down_foll : MonoBehaviour {
         // Moves before cam_speed is updated, so the new speed applies from the next frame.
         transform.Translate(-0.02f * Time.smoothDeltaTime, cam_speed * Time.smoothDeltaTime, -0.3f * Time.smoothDeltaTime);
         
-        // Slower descent (-0.5) while fish_animation.hello is true, faster (-0.8) otherwise.
-        if (fish_animation.hello == false)
+        // Slower descent (-0.5) while fish_animation.falling is true, faster (-0.8) otherwise.
+        if (fish_animation.falling == false)
         {
             cam_speed = -0.8f;
         }
         
-        if (fish_animation.hello == true)
+        if (fish_animation.falling == true)
         {
             cam_speed = -0.5f;
         }

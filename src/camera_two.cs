@@ -31,8 +31,8 @@ public class camera_two : MonoBehaviour {
 		
 	}
 	void LateUpdate () { 
-		// When hello is false, a factor of 30 per second makes tracking almost instant.
-		if (fish_animation.hello == false) {
+		// When not falling, a factor of 30 per second makes tracking almost instant.
+		if (fish_animation.falling == false) {
 			newpos = player [buy_text.cn].transform.position + offset;
 			
 			// Lerp factors of 1 or more snap straight to the target.
@@ -41,11 +41,11 @@ public class camera_two : MonoBehaviour {
 
 
 
-		if (fish_animation.hello) {
+		if (fish_animation.falling) {
 			
 			newpos = player [buy_text.cn].transform.position + offset;
 			
-			// When hello is true, tracking uses 10 times smoothed delta for a looser follow.
+			// When falling, tracking uses 10 times smoothed delta for a looser follow.
 			transform.position = Vector3.Lerp (transform.position, newpos,  Time.smoothDeltaTime * 10f);
 			
 		}

@@ -61,7 +61,7 @@ public class fish_animation : MonoBehaviour {
 	public GameObject solid;
 	public static bool connect_blend;
 	public Rigidbody ice;
-	public static bool hello;
+	public static bool falling;
 	public float gravityy;
 	public bool cam_follow;
 	public bool touch_happen;
@@ -274,18 +274,18 @@ public class fish_animation : MonoBehaviour {
 		// Gravity is global to Physics, so this setting affects every rigidbody in the scene.
 		Physics.gravity = new Vector3(0, gravityy, 0.0f);
 		if (ice.velocity.y == 0 && fish_move.fall_down == false ) {
-			hello = false;
+			falling = false;
 			z = 0;
 		} 
 		// Falling faster than 1 unit/s stops forward motion, so the character drops straight
 		// instead of drifting over gaps.
 		if (ice.velocity.y <= -1) {
-			hello = true;
+			falling = true;
 			if (player_start) {
 				speed = 0f;
 			}
 		} else {
-			hello = false;
+			falling = false;
 			if (player_start) {
 				// The speed tier is chosen by the character flags. The flags should be exclusive;
 				// if both were set, mid speed wins because it is assigned last.
@@ -347,7 +347,7 @@ public class fish_animation : MonoBehaviour {
 				transform.GetChild (0).gameObject.GetComponent<BoxCollider> ().enabled = false;
 				// Restores the running speed when switching back, unless the character is
 				// mid-fall, where the speed is held at 0.
-				if (hello == false) {
+				if (falling == false) {
 					if (player_start) {
 						if (confullspeed == false && conmidspeed == false) {
 							speed = 1.9f + gradualspeed;
@@ -386,7 +386,7 @@ public class fish_animation : MonoBehaviour {
 					size = false;
 					transform.gameObject.GetComponent<BoxCollider> ().enabled = true;
 					transform.GetChild (0).gameObject.GetComponent<BoxCollider> ().enabled = false;
-					if (hello == false) {
+					if (falling == false) {
 						if (player_start) {
 							if (confullspeed == false && conmidspeed == false) {
 								speed = 1.9f + gradualspeed;

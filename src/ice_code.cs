@@ -22,8 +22,8 @@ public class ice_code : MonoBehaviour {
 		}
 		if (blends == 100) {
 		}
-		// While falling (hello), only shape 2 is shown at full weight.
-		if (fish_animation.hello == true) {
+		// While falling, only shape 2 is shown at full weight.
+		if (fish_animation.falling == true) {
 			smobjects.SetBlendShapeWeight (0, 0);
 			smobjects.SetBlendShapeWeight (1, 0);
 			smobjects.SetBlendShapeWeight (2, 100);
@@ -34,13 +34,13 @@ public class ice_code : MonoBehaviour {
 				smobjects.SetBlendShapeWeight (2, 0);
 				smobjects.SetBlendShapeWeight (3, 0);
 		} 
-		if (fish_animation.connect_blend == false && fish_animation.hello == false) {
+		if (fish_animation.connect_blend == false && fish_animation.falling == false) {
 			smobjects.SetBlendShapeWeight (0, blends);
 			smobjects.SetBlendShapeWeight (2, 0);
 		}
 		// The current weight is written before the increment, so the visible shape trails blends
 		// by one frame.
-		if (fish_animation.connect_blend == true && fish_animation.hello == false && fish_animation.size == true) {
+		if (fish_animation.connect_blend == true && fish_animation.falling == false && fish_animation.size == true) {
 			smobjects.SetBlendShapeWeight (0, blends);
 			blends = blends + 20;
 				smobjects.SetBlendShapeWeight (2, 0);

@@ -63,7 +63,7 @@ public class CameraTests : SceneTest
         Near(new Vector3(-0.02f / 60f, -0.9f / 60f, -0.3f / 60f), camera.transform.position);
         Engine.Step();
         Assert.Equal(-1.7f / 60f, camera.transform.position.y, 4);
-        fish_animation.hello = true;
+        fish_animation.falling = true;
         Engine.Run(2);
         Assert.Equal(-3f / 60f, camera.transform.position.y, 4);
     }

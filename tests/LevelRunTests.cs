@@ -185,7 +185,7 @@ public class LevelRunTests : SceneTest
         level.player.GetComponent<Rigidbody>().velocity = new Vector3(0f, -2f, 0f);
         Engine.Step();
         Assert.Equal(0f, level.fish.speed);
-        Assert.True(fish_animation.hello);
+        Assert.True(fish_animation.falling);
         Assert.False(level.game_over.activeSelf);
         level.Fall();
         Assert.True(level.game_over.activeSelf);

@@ -23,7 +23,7 @@ public abstract class SceneTest
         PlayGamesPlatform.signInSucceeds = true;
         buy_text.cn = 0;
         ReloadOnStart.restart = ReloadOnStart.pausemenu = false;
-        fish_animation.hello = fish_move.fall_down = false;
+        fish_animation.falling = fish_move.fall_down = false;
         fish_animation.highscore = fish_animation.parrotunlock = fish_animation.dogunlock = fish_animation.catunlock = 0;
         fish_animation.fishunlock = fish_animation.rabbitunlock = rewarded_video.rewarded = 0;
         Purchaser.revive_int = Purchaser.bouquet_int = Purchaser.thousandcoins_int = Purchaser.doublescorecoin_int = 0;
