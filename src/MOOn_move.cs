@@ -2,7 +2,6 @@ using UnityEngine;
 
 public class MOOn_move : MonoBehaviour {
 
-	public MOOn_move (){}
 	// Use this for initialization
 	void Start () {
 		

@@ -2,7 +2,6 @@ using UnityEngine;
 
 public class Rotate_image : MonoBehaviour {
 
-	public Rotate_image(){}
 	// Use this for initialization
 	void Start () {
 

@@ -9,7 +9,6 @@ public class camera_follow : MonoBehaviour {
 	private Vector3 offset;
 
 
-	public camera_follow(){}
 	// Use this for initialization
 	void Start () {
 		

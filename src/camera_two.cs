@@ -11,7 +11,6 @@ public class camera_two : MonoBehaviour {
 
 
 
-	public camera_two(){}
 	// Use this for initialization
 	void Start () {
 		if (Advertisement.isInitialized) {

@@ -5,8 +5,6 @@ public class fourtyfive : MonoBehaviour {
 	// Use this for initialization
 	public int i;
 
-	public fourtyfive (){}
-
 	void Start () {
 
 		fourty_five ();

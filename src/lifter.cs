@@ -11,8 +11,6 @@ public class lifter : MonoBehaviour {
 	int i;
 	public float value;
 
-	public  lifter (){}
-
 	void Start () {
 		stop = GetComponent<Animator> ();
 		rot = true;

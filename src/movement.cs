@@ -8,7 +8,6 @@ public class movement : MonoBehaviour {
 	public static bool coin_picked;
 
 	// Use this for initialization
-	public movement (){}
 	void Start () {
 
 		// Static flags are reset here, so every scene load starts facing right with nothing picked

@@ -3,7 +3,6 @@ using UnityEngine;
 public class movementcam : MonoBehaviour {
 
 
-	public  movementcam (){}
 	// Use this for initialization
 	void Start () {
 		

@@ -5,7 +5,6 @@ public class rotatiot : MonoBehaviour {
 	// Use this for initialization
 	public bool rot;
 	int i;		
-	public rotatiot (){}
 
 	void Start () {
 		rot = true;

@@ -5,7 +5,6 @@ public class rotatiot_copy : MonoBehaviour {
 	// Use this for initialization
 	public bool rot;
 	int i;	
-	public rotatiot_copy (){}
 	void Start () {
 		rot = true;
 		i = 1;

@@ -5,7 +5,6 @@ public class rotatiot_turbine : MonoBehaviour {
 	// Use this for initialization
 	public bool rot;
 	int i;	
-	public rotatiot_turbine(){}
 	void Start () {
 		rot = true;
 		i = 1;

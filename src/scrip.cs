@@ -6,8 +6,6 @@ using UnityEngine;
 public class scrip : MonoBehaviour {
 
 
-	public scrip (){}
-
 	// Use this for initialization
 	void Start () {
 		
