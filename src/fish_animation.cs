@@ -122,7 +122,7 @@ public class fish_animation : MonoBehaviour {
 		Time.timeScale = 1f;
 		// Unless assigned in the inspector, smobject is this object's own renderer.
 		if (smobject == null) {
-			smobject = gameObject.GetComponent(typeof(SkinnedMeshRenderer)) as SkinnedMeshRenderer;
+			smobject = GetComponent<SkinnedMeshRenderer> ();
 		}
 		m = 2;
 		connect_blend = false;
@@ -336,14 +336,14 @@ public class fish_animation : MonoBehaviour {
 				ice_code.blends = 0;
 				// Only one collider is active at a time: the child's box is used in the true form
 				// and the root's in the false form.
-				transform.gameObject.GetComponent<BoxCollider> ().enabled = false;
+				GetComponent<BoxCollider> ().enabled = false;
 				transform.GetChild (0).gameObject.GetComponent<BoxCollider> ().enabled = true;
 				audiosour.clip = audiocli [0];
 				audiosour.Play ();
 
 			} else {
 				size = false;
-				transform.gameObject.GetComponent<BoxCollider> ().enabled = true;
+				GetComponent<BoxCollider> ().enabled = true;
 				transform.GetChild (0).gameObject.GetComponent<BoxCollider> ().enabled = false;
 				// Restores the running speed when switching back, unless the character is
 				// mid-fall, where the speed is held at 0.
@@ -377,14 +377,14 @@ public class fish_animation : MonoBehaviour {
 				if ((m % 2) == 1) {
 					size = true;
 					ice_code.blends = 0;
-					transform.gameObject.GetComponent<BoxCollider> ().enabled = false;
+					GetComponent<BoxCollider> ().enabled = false;
 					transform.GetChild (0).gameObject.GetComponent<BoxCollider> ().enabled = true;
 					audiosour.clip = audiocli [0];
 					audiosour.Play ();
 
 				} else {
 					size = false;
-					transform.gameObject.GetComponent<BoxCollider> ().enabled = true;
+					GetComponent<BoxCollider> ().enabled = true;
 					transform.GetChild (0).gameObject.GetComponent<BoxCollider> ().enabled = false;
 					if (falling == false) {
 						if (player_start) {

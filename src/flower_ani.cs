@@ -11,7 +11,7 @@ public class flower_ani : MonoBehaviour {
 	void Start () {
 		// Unless set in the inspector, smobjectsf is this object's own renderer.
 		if (smobjectsf == null) {
-			smobjectsf = gameObject.GetComponent(typeof(SkinnedMeshRenderer)) as SkinnedMeshRenderer;
+			smobjectsf = GetComponent<SkinnedMeshRenderer> ();
 		}
 		blendsf = 100;
 		flowerani = false;

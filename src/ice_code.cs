@@ -10,7 +10,7 @@ public class ice_code : MonoBehaviour {
 	void Start () {
 		
 		if (smobjects == null) {
-			smobjects = gameObject.GetComponent (typeof(SkinnedMeshRenderer)) as SkinnedMeshRenderer;
+			smobjects = GetComponent<SkinnedMeshRenderer> ();
 		}
 	
 		blends = 0;

@@ -61,11 +61,11 @@ public class plaform_manage : MonoBehaviour {
 		// needs at least 80 pieces.
 		if (fish_animation.platform_no == 78) {
 
-			tracki2 [0] = Instantiate (track2 [Random.Range (0, track2.Length)], new Vector3 (tracki1 [79].transform.GetChild(1).position.x - 0.2f, tracki1 [79].transform.GetChild(1).position.y - 0.1f, tracki1 [79].transform.GetChild(1).position.z), Quaternion.identity) as GameObject;
+			tracki2 [0] = Instantiate (track2 [Random.Range (0, track2.Length)], new Vector3 (tracki1 [79].transform.GetChild(1).position.x - 0.2f, tracki1 [79].transform.GetChild(1).position.y - 0.1f, tracki1 [79].transform.GetChild(1).position.z), Quaternion.identity);
 
 			for (int i = 1; i < track2.Length; i++) {
 
-				tracki2 [i] = Instantiate (track2 [Random.Range (0, track2.Length)], new Vector3 (tracki2[i-1].transform.GetChild(1).position.x - 0.2f,tracki2[i-1].transform.GetChild(1).position.y - 0.1f, tracki2 [i-1].transform.GetChild(1).position.z), Quaternion.identity) as GameObject;
+				tracki2 [i] = Instantiate (track2 [Random.Range (0, track2.Length)], new Vector3 (tracki2[i-1].transform.GetChild(1).position.x - 0.2f,tracki2[i-1].transform.GetChild(1).position.y - 0.1f, tracki2 [i-1].transform.GetChild(1).position.z), Quaternion.identity);
 
 			}
 
@@ -127,11 +127,11 @@ public class plaform_manage : MonoBehaviour {
 
 		// Each later piece is placed at its predecessor's second child, shifted by -0.2 in x and
 		// -0.1 in y, so pieces chain end to end.
-		tracki1 [0] = Instantiate (track1 [Random.Range (0, track1.Length)], new Vector3 (1.083f, -2.76f, -0.23f), Quaternion.identity) as GameObject;
+		tracki1 [0] = Instantiate (track1 [Random.Range (0, track1.Length)], new Vector3 (1.083f, -2.76f, -0.23f), Quaternion.identity);
 
 		for (int i = 1; i < track1.Length; i++) {
 
-			tracki1 [i] = Instantiate (track1 [Random.Range (0, track1.Length)], new Vector3 (tracki1 [i-1].transform.GetChild(1).position.x - 0.2f,tracki1 [i-1].transform.GetChild(1).position.y - 0.1f, tracki1 [i-1].transform.GetChild(1).position.z), Quaternion.identity) as GameObject;
+			tracki1 [i] = Instantiate (track1 [Random.Range (0, track1.Length)], new Vector3 (tracki1 [i-1].transform.GetChild(1).position.x - 0.2f,tracki1 [i-1].transform.GetChild(1).position.y - 0.1f, tracki1 [i-1].transform.GetChild(1).position.z), Quaternion.identity);
 
 		}
 

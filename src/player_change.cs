@@ -16,7 +16,7 @@ public class player_change : MonoBehaviour {
 
 	void Start () {
 		if (smobject == null) {
-			smobject = gameObject.GetComponent(typeof(SkinnedMeshRenderer)) as SkinnedMeshRenderer;
+			smobject = GetComponent<SkinnedMeshRenderer> ();
 		}
 		m = 2;
 		rb = GetComponent<Rigidbody> ();
@@ -40,11 +40,11 @@ public class player_change : MonoBehaviour {
 			m=m+1;
 			if ((m % 2) == 1) {
 				size = true;
-				transform.gameObject.GetComponent<BoxCollider> ().enabled = false;
+				GetComponent<BoxCollider> ().enabled = false;
 				transform.GetChild (0).gameObject.GetComponent<BoxCollider> ().enabled = true;
 			} else {
 				size = false;
-				transform.gameObject.GetComponent<BoxCollider> ().enabled = true;
+				GetComponent<BoxCollider> ().enabled = true;
 				transform.GetChild (0).gameObject.GetComponent<BoxCollider> ().enabled = false;
 			}
 		}

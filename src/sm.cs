@@ -21,7 +21,6 @@ public class sm : MonoBehaviour
         blend = 1;
         m = 2;
         size = false;
-        SkinnedMeshRenderer skin = GetComponent(typeof(SkinnedMeshRenderer)) as SkinnedMeshRenderer;
         turn = true;
         turn_one = true;
     }
@@ -43,15 +42,15 @@ public class sm : MonoBehaviour
 
                     // Only one of the two box colliders is active at a time; the trail shows only
                     // in the first shape.
-                    gameObject.transform.gameObject.GetComponent<BoxCollider>().enabled = false;
-                    gameObject.transform.GetChild(0).gameObject.GetComponent<BoxCollider>().enabled = true;
+                    GetComponent<BoxCollider>().enabled = false;
+                    transform.GetChild(0).gameObject.GetComponent<BoxCollider>().enabled = true;
                     gameObject.GetComponent<TrailRenderer>().enabled = false;
                 }
                 else
                 {
                     size = false;
-                    gameObject.transform.gameObject.GetComponent<BoxCollider>().enabled = true;
-                    gameObject.transform.GetChild(0).gameObject.GetComponent<BoxCollider>().enabled = false;
+                    GetComponent<BoxCollider>().enabled = true;
+                    transform.GetChild(0).gameObject.GetComponent<BoxCollider>().enabled = false;
                     gameObject.GetComponent<TrailRenderer>().enabled = true;
                 }
             
