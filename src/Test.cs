@@ -28,7 +28,7 @@ public class playVideo : MonoBehaviour {
 
 public class Test : MonoBehaviour
 {
-	public UnityEngine.AudioSource audioface;
+	public AudioSource audioface;
 	public Counter counter;
 		public GameObject LoggedInUI;
 		public GameObject NotLoggedInUI;
@@ -132,8 +132,7 @@ public class Test : MonoBehaviour
 		else
 		{
 			var entry = scoreList[0] as Dictionary<string,object>; 
-			long scoreMonitor;
-			scoreMonitor = (long) entry["score"];
+			long scoreMonitor = (long) entry["score"];
 			counter.clickCounter = (int) scoreMonitor;
 		}
 	}
@@ -172,7 +171,7 @@ public class Test : MonoBehaviour
 		}
 		
 		void NameCallBack(IGraphResult result)
-		{	UnityEngine.Debug.Log (result.RawResult);
+		{	Debug.Log (result.RawResult);
 			IDictionary<string ,object> profileData = result.ResultDictionary;
 			LoggedInUI.transform.FindChild ("Name").GetComponent<Text> ().text = " "+ profileData["first_name"] + "   ";
 		}
@@ -357,18 +356,14 @@ public class Test : MonoBehaviour
 
 			var rslt = dict["data"] as List<object>;
 
-				var mdata = rslt.ToArray();
-
-
-				foreach(var data in mdata)
+				foreach(var data in rslt)
 			{
 
 
 				var entry = (Dictionary<string,object>) data;
-				var user = ((Dictionary<string, object> )entry["user"]);
-				var dictdata = data as Dictionary<string,object>;
-				string userName = ((Dictionary<string ,object>) dictdata["user"])["name"].ToString();
-				double userScore = double.Parse(dictdata["score"].ToString());
+				var user = (Dictionary<string, object>) entry["user"];
+				string userName = user["name"].ToString();
+				double userScore = double.Parse(entry["score"].ToString());
 
 
 				scores_list [userName] = userScore;
@@ -378,7 +373,7 @@ public class Test : MonoBehaviour
 				Transform scoreuserscore = scoreEntry.transform.Find("FriendScore");
 				Text friend_Name = scoreusername.GetComponent<Text>();
 				Text friend_Score = scoreuserscore.GetComponent<Text>();
-				friend_Name.text =  userName.ToString();
+				friend_Name.text =  userName;
 				friend_Score.text = userScore.ToString();
 
 
