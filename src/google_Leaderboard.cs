@@ -36,7 +36,7 @@ public class google_Leaderboard : MonoBehaviour {
 	/// </summary>
 	public void OnAddScoreToLeaderBorad(){
 			if (Social.localUser.authenticated) {
-				Social.ReportScore (fish_animation.highscore, "YOUR_LEADERBOARD_ID", (bool success) => {
+				Social.ReportScore (fish_animation.highscore, Leaderboard_Manager.leaderboard_high_score, (bool success) => {
 					if (success) {
 						Debug.Log ("Update Score Success");
 					} else {
@@ -55,7 +55,7 @@ public class google_Leaderboard : MonoBehaviour {
 	public void OnShowLeaderBoard(){
 		audiolead.Play ();
 		OnAddScoreToLeaderBorad ();//to load highest value in the leaderboard
-		((PlayGamesPlatform)Social.Active).ShowLeaderboardUI("YOUR_LEADERBOARD_ID"); //to SHOW leaderboard  
+		((PlayGamesPlatform)Social.Active).ShowLeaderboardUI(Leaderboard_Manager.leaderboard_high_score); //to SHOW leaderboard  
 	}
 		
 	public void Leader_back(){
