@@ -220,7 +220,7 @@ public class fish_animation : MonoBehaviour {
 			livetext.text = "0";
 		}
 		if (!game_over.gameObject.activeSelf) {
-			livetext.text = string.Empty + life.ToString ();
+			livetext.text = life.ToString ();
 		}
 
 		// Totaldummyscore is the number displayed. Saving from it means the high score rises with
@@ -234,7 +234,7 @@ public class fish_animation : MonoBehaviour {
 			text_highscore.gameObject.SetActive (true);
 			StartCoroutine (HideHighscoreBanner (2f));
 		}
-		highscore_total.text = string.Empty+highscore.ToString();
+		highscore_total.text = highscore.ToString();
 		if (game_over.gameObject.activeSelf) {
 			// Ensures at least one coin is counted at game over, so the coin term of the total is
 			// never 0.
@@ -245,7 +245,7 @@ public class fish_animation : MonoBehaviour {
 			// overshoot by up to 5 (for example, 1996 becomes 2001 when TotalScore is 2000).
 			if (Totaldummyscore <= TotalScore) {
 				Totaldummyscore += 5;
-				score_total.text = string.Empty + Totaldummyscore.ToString ();
+				score_total.text = Totaldummyscore.ToString ();
 			}
 		}
 		// Each coin is worth 50, each distance unit 5, and each gem adds 100 through the passive

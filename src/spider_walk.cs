@@ -20,25 +20,25 @@ public class spider_walk : MonoBehaviour {
 
 		if (other.gameObject.tag=="spider1"){
 
-			transform.Rotate (-100, 0, 0);;
+			transform.Rotate (-100, 0, 0);
 
 		}
 
 		if (other.gameObject.tag=="spider2"){
 
-			transform.Rotate (-270, 0, 0);;
+			transform.Rotate (-270, 0, 0);
 
 		}
 
 		if (other.gameObject.tag=="spider2"){
 
-			transform.Rotate (180, 0, 0);;
+			transform.Rotate (180, 0, 0);
 
 		}
 
 		if (other.gameObject.tag=="spider2"){
 
-			transform.Rotate (-180, 0, 0);;
+			transform.Rotate (-180, 0, 0);
 
 		}
 
