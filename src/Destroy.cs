@@ -3,11 +3,11 @@ using UnityEngine;
 public class Destroy : MonoBehaviour {
 
 	public bool rot;
-	int i;
+	int presses;
 	// Use this for initialization
 	void Start () {
 		rot = true;
-		i = 1;
+		presses = 1;
 	}
 	
 	// Update is called once per frame
@@ -19,9 +19,9 @@ public class Destroy : MonoBehaviour {
 		if (Input.GetKeyDown (KeyCode.Space)) {
 			
 			// Starts at 1, so the first Space press gives an even value.
-			i++;
+			presses++;
 			
-			if (i % 2 == 0) {
+			if (presses % 2 == 0) {
 				rot= false;
 			} else {
 				rot= true;

@@ -8,13 +8,13 @@ public class lifter : MonoBehaviour {
 	public Animator stop;
 
 	public bool rot;
-	int i;
+	int taps;
 	public float value;
 
 	void Start () {
 		stop = GetComponent<Animator> ();
 		rot = true;
-		i = 1;
+		taps = 1;
 		value = 1.0f;
 		
 	}
@@ -34,9 +34,9 @@ public class lifter : MonoBehaviour {
 		// A new touch or mouse click toggles rot: even counts stop, odd counts resume.
 		if ((Input.touchCount > 0 && Input.GetTouch (0).phase == TouchPhase.Began) || Input.GetMouseButtonDown(0)) {
 
-			i++;
+			taps++;
 
-			if (i % 2 == 0) {
+			if (taps % 2 == 0) {
 
 				rot= false;
 

@@ -4,11 +4,11 @@ public class rotatiot : MonoBehaviour {
 
 	// Use this for initialization
 	public bool rot;
-	int i;		
+	int presses;		
 
 	void Start () {
 		rot = true;
-		i = 1;
+		presses = 1;
 	}
 	
 	// Update is called once per frame
@@ -21,12 +21,12 @@ public class rotatiot : MonoBehaviour {
 			transform.Rotate (0f, 0f, 40f * Time.deltaTime);
 
 		}
-		// Space toggles rot; i starts at 1, so the first press stops the spin.
+		// Space toggles rot; presses starts at 1, so the first press stops the spin.
 		if (Input.GetKeyDown (KeyCode.Space)) {
 
-			i++;
+			presses++;
 
-			if (i % 2 == 0) {
+			if (presses % 2 == 0) {
 
 				rot= false;
 			} else {

@@ -4,7 +4,7 @@ public class stopanimation : MonoBehaviour {
 
 	public Animator stop;
 	public bool rot;
-	int i;
+	int taps;
 	public GameObject diamond;
 	public float initialposition;
 
@@ -15,7 +15,7 @@ public class stopanimation : MonoBehaviour {
 
 		stop = GetComponent<Animator> ();
 		rot = true;
-		i = 1;
+		taps = 1;
 		initialposition = -0.1f;
 	
 	}
@@ -32,11 +32,11 @@ public class stopanimation : MonoBehaviour {
 		}
 
 		// Each tap or click toggles rot. Even counts stop the Animator; odd counts resume it and
-		// hide the diamond. Because i starts at 1, the first tap stops it.
+		// hide the diamond. Because taps starts at 1, the first tap stops it.
 		if (Input.touchCount > 0 && Input.GetTouch (0).phase == TouchPhase.Began || Input.GetMouseButtonDown(0) ) {
-			i++;
+			taps++;
 
-			if (i%2 == 0) {
+			if (taps%2 == 0) {
 				rot = false;
 
 				if (gameObject.transform.position.z <= initialposition) {
@@ -48,7 +48,7 @@ public class stopanimation : MonoBehaviour {
 
 				Debug.Log (gameObject.transform.position.z);
 			}
-			if (i%2 != 0) {
+			if (taps%2 != 0) {
 				rot = true;
 			
 				diamond.gameObject.SetActive (false);
