@@ -15,7 +15,6 @@ public class Test : MonoBehaviour
 	public Counter counter;
 		public GameObject LoggedInUI;
 		public GameObject NotLoggedInUI;
-	private static FacebookDelegate<IGraphResult> uf; 
 	public static string applink = "https://fb.me/YOUR_APP_LINK_ID";
 
 

@@ -19,14 +19,14 @@ public class chang_ma : MonoBehaviour
         // Each click toggles all tagged blocks between materials[0] and materials[1].
         if (Input.GetMouseButtonDown(0) && mouseclick == false)
         {
-            cangeclimate();
+            change_to_first_climate();
         } else if(Input.GetMouseButtonDown(0) && mouseclick == true)
         {
-            change_climate();
+            change_to_second_climate();
         }
         
     }
-    void cangeclimate()
+    void change_to_first_climate()
     {
         for (int i = 0; i < cubes.Length; i++)
         {
@@ -35,7 +35,7 @@ public class chang_ma : MonoBehaviour
             mouseclick = true;
         }
     }
-    void change_climate()
+    void change_to_second_climate()
     {
         for (int i = 0; i < cubes.Length; i++)
         {

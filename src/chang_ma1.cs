@@ -20,15 +20,15 @@ public class chang_ma1 : MonoBehaviour
         // must be set.
         if (Input.GetMouseButtonDown(0) && mouseclick == false)
         {
-            cangeclimate();
+            change_to_first_climate();
         }
         else if (Input.GetMouseButtonDown(0) && mouseclick == true)
         {
-            change_climate();
+            change_to_second_climate();
         }
 
     }
-    void cangeclimate()
+    void change_to_first_climate()
     {
         for (int i = 0; i < cubes.Length; i++)
         {
@@ -37,7 +37,7 @@ public class chang_ma1 : MonoBehaviour
             mouseclick = true;
         }
     }
-    void change_climate()
+    void change_to_second_climate()
     {
         for (int i = 0; i < cubes.Length; i++)
         {
